@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using System.Reflection;
 using Snakes;
 using Xunit;
@@ -15,21 +16,45 @@ public class SnakesTests
         return ((Snake)Field(game, "snake")).squres;
     }
 
+    static bool HeadOnBoard(Bazi game)
+    {
+        Moraba head = (Moraba)Squres(game)[0];
+        return head.top >= 0 && head.top < game.row_count && head.left >= 0 && head.left < game.col_count;
+    }
+
     [Fact]
     public void MovStepsTheHeadOneCellInTheSetDirection()
     {
         Bazi game = new Bazi();
-        game.mov_x = 0;
-        game.mov_y = 1;
         Moraba head = (Moraba)Squres(game)[0];
         int top = head.top, left = head.left;
 
         Assert.True(game.Mov());
 
         Moraba moved = (Moraba)Squres(game)[0];
-        Assert.Equal(top + 1, moved.top);
-        Assert.Equal(left, moved.left);
+        Assert.Equal(top, moved.top);
+        Assert.Equal(left + 1, moved.left);
         Assert.Equal(4, Squres(game).Count);
+        Assert.Equal(4, Squres(game).Cast<Moraba>().Select(s => s.top + "," + s.left).Distinct().Count());
+    }
+
+    [Theory]
+    [InlineData(1, 0)]
+    [InlineData(-1, 0)]
+    [InlineData(0, 1)]
+    [InlineData(0, -1)]
+    public void MovEndsTheGameOnTheTickTheHeadLeavesTheBoard(int mov_x, int mov_y)
+    {
+        Bazi game = new Bazi();
+        game.mov_x = mov_x;
+        game.mov_y = mov_y;
+
+        while (game.Mov())
+        {
+            Assert.True(HeadOnBoard(game));
+        }
+
+        Assert.False(HeadOnBoard(game));
     }
 
     [Fact]

@@ -124,7 +124,9 @@ namespace Snakes
 
             }
 
-            if (m.top < 0 || m.top > row_count || m.left < 0 || m.left > col_count)
+            // The wall test reads the head that this tick's step has just made.
+            m = (Moraba)snake.squres[0];
+            if (m.top < 0 || m.top >= row_count || m.left < 0 || m.left >= col_count)
             {
                 re = false;
             }

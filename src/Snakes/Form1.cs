@@ -17,10 +17,9 @@ namespace Snakes
         Bazi game = new Bazi();
         private void Form1_Load(object sender, EventArgs e)
         {
-            // Ten-second note: 45 columns x 15 px = 675 and 30 rows x 15 px = 450. This sets the
-            // outer window size, borders included, not the client area.
-            Width = game.col_count * Moraba.width;
-            Height = game.row_count * Moraba.width;
+            // 45 columns x 15 px = 675 and 30 rows x 15 px = 450. This sets the client area, so the
+            // window's borders take nothing from the board.
+            ClientSize = new Size(game.col_count * Moraba.width, game.row_count * Moraba.width);
             timer1.Start();
         }
 

@@ -22,8 +22,9 @@ namespace Snakes
             int left = ran.Next(10, game.col_count - 10);
             int top = ran.Next(10, game.row_count - 10);
 
-            // This builds four squares in columns left-4 .. left-1. Index 0 holds column left-4.
-            for (int i = left - 4; i < left; i++)
+            // This builds four squares in columns left-1 .. left-4. Index 0, the head, holds column
+            // left-1, so the snake starts moving right, away from its body.
+            for (int i = left - 1; i >= left - 4; i--)
             {
                 squres.Add(new Moraba(Color.Red, top, i));
             }
