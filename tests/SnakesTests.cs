@@ -46,6 +46,13 @@ public class SnakesTests
     public void MovEndsTheGameOnTheTickTheHeadLeavesTheBoard(int mov_x, int mov_y)
     {
         Bazi game = new Bazi();
+        if (mov_x == -1)
+        {
+            // The snake starts moving right, so it steps down before it turns, not back into itself.
+            game.mov_x = 0;
+            game.mov_y = 1;
+            Assert.True(game.Mov());
+        }
         game.mov_x = mov_x;
         game.mov_y = mov_y;
 
@@ -71,5 +78,15 @@ public class SnakesTests
         Assert.Equal(5, Squres(game).Count);
         Assert.Same(goal, Squres(game)[0]);
         Assert.NotSame(goal, Field(game, "goal"));
+    }
+
+    [Fact]
+    public void MovEndsTheGameWhenTheHeadRunsIntoTheBody()
+    {
+        Bazi game = new Bazi();
+        // The snake starts moving right, so turning straight back puts the head on its own body.
+        game.mov_x = -1;
+
+        Assert.False(game.Mov());
     }
 }

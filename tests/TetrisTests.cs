@@ -94,4 +94,24 @@ public class TetrisTests
         Assert.Equal(row, above.top);
         Assert.Equal(row + 1, below.top);
     }
+
+    [Fact]
+    public void MovBringsTheNextPieceWithItsOriginOnItsSquaresAfterRowsClear()
+    {
+        Game game = new Game();
+        Shape first = Piece(game);
+        for (int j = 0; j < game.col_count; j++)
+        {
+            game.squres.Add(new Squre(Color.Red, game.row_count - 1, j));
+            game.squres.Add(new Squre(Color.Red, game.row_count - 2, j));
+        }
+        for (int i = 0; i < game.row_count && Piece(game) == first; i++)
+        {
+            game.Mov();
+        }
+
+        Shape next = Piece(game);
+        Assert.NotSame(first, next);
+        Assert.All(next.square_array.Cast<Squre>(), sq => Assert.InRange(sq.top - next.top, 0, 2));
+    }
 }

@@ -115,9 +115,10 @@ namespace Snakes
 
                 }
             }
-            foreach (Moraba item in block)
+            // The head that this tick's step made ends the game if it lands on the rest of the snake.
+            foreach (Moraba item in snake.squres)
             {
-                if (((Moraba)squres[squres.Count - 1]).contact(item))
+                if (item != snake.squres[0] && ((Moraba)snake.squres[0]).contact(item))
                 {
                     re = false;
                 }

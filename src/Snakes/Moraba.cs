@@ -26,7 +26,9 @@ namespace Snakes
         }
         public void show(Graphics pargraphic)
         {
-            pargraphic.FillRectangle(new SolidBrush(color), width * left + 1, width * top + 1, width - 2, width - 2);
+            SolidBrush s = new SolidBrush(color);
+            pargraphic.FillRectangle(s, width * left + 1, width * top + 1, width - 2, width - 2);
+            s.Dispose();
         }
         /// <summary>
         /// Two squares touch only when both grid coordinates are equal.

@@ -238,11 +238,12 @@ namespace Tetris
             bool isFinish = shape.Mov();
             if (isFinish)
             {
-                CreateNewShape();
                 // The second pass rechecks rows, because a row shifted down into index i is not
                 // looked at again in the same pass.
                 recostraction();
                 recostraction();
+                // The next shape comes after the rows clear, so the shift leaves its origin true.
+                CreateNewShape();
             }
         }
     }

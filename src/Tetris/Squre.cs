@@ -29,6 +29,7 @@ namespace Tetris
             Rectangle rect = new Rectangle(width * left + 1, width * top + 1, width - 2, width - 2);
             SolidBrush s = new SolidBrush(this.color);
             pargraphic.FillRectangle(s, rect);
+            s.Dispose();
             
         }
     }
