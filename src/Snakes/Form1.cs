@@ -27,8 +27,7 @@ namespace Snakes
         {
             // The step runs before the keys are read, so a key pressed now only changes direction
             // on the next tick.
-            bool a = game.Mov();
-            if (a == false)
+            if (game.Mov() == false)
             {
                 timer1.Stop();
                 MessageBox.Show("game over");
