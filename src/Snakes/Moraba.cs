@@ -4,10 +4,6 @@ namespace Snakes
 {
     class Moraba
     {
-        /// <summary>
-        /// Each cell is drawn as a 13x13 fill inside its 15 px grid square, leaving a 1 px gap. For
-        /// example, cell (left 2, top 3) fills from (31, 46).
-        /// </summary>
         Color color = Color.Red;
         public int top = 0;
         public int left = 0;
@@ -24,6 +20,10 @@ namespace Snakes
             top = partop;
             left = parleft;
         }
+        /// <summary>
+        /// Each cell is drawn as a 13x13 fill inside its 15 px grid square, leaving a 1 px gap. For
+        /// example, cell (left 2, top 3) fills from (31, 46).
+        /// </summary>
         public void show(Graphics pargraphic)
         {
             SolidBrush s = new SolidBrush(color);
